@@ -26,8 +26,8 @@ namespace TalneVan.Tests
         {
             var home = "https://restaurant.example/Default.aspx\n";
             var menu = "https://restaurant.example/menu.aspx\n";
-            Assert.Equal("https://restaurant.example/\n" + home + menu + home,
-                Run("back\n" + home + menu + "back\nback\nhttps://restaurant.example/x.aspx\n"));
+            Assert.Equal("https://restaurant.example/\n" + home + menu + home + menu + home,
+                Run("back\n" + home + menu + "back\n" + menu + "back\nback\nhttps://restaurant.example/x.aspx\n"));
         }
     }
 }
